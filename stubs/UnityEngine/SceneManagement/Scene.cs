@@ -1,0 +1,8 @@
+// Stand-in for the Unity engine, which can't be had here: only what the project calls, done plainly.
+namespace UnityEngine.SceneManagement
+{
+	public struct Scene
+	{
+		public int buildIndex { get; internal set; }
+	}
+}
