@@ -2262,6 +2262,10 @@ public class Players : MonoBehaviour
 				{
 					cs.moved = false;
 				}
+				if (Actions.Rotate.Y == 0 && cs.changed) 
+				{
+					cs.changed = false;
+				}
 				if (Actions.Rotate.X > 0 && cs.moved == false) 
 				{
 					
@@ -2332,6 +2336,10 @@ public class Players : MonoBehaviour
 				{
 					cs.moved = false;
 				}
+				if (Actions.Rotate.Y == 0 && cs.changed) 
+				{
+					cs.changed = false;
+				}
 				if (Actions.Rotate.X > 0 && cs.moved == false) 
 				{
 					
@@ -2401,6 +2409,10 @@ public class Players : MonoBehaviour
 				if (Actions.Rotate.X == 0 && cs.moved) 
 				{
 					cs.moved = false;
+				}
+				if (Actions.Rotate.Y == 0 && cs.changed) 
+				{
+					cs.changed = false;
 				}
 				if (Actions.Rotate.X > 0 && cs.moved == false) 
 				{
