@@ -32,13 +32,13 @@ public static class Host
 				{
 					commands.Add(Parse(command.Split(' ', StringSplitOptions.RemoveEmptyEntries), ref frames));
 				}
+				commands.ForEach(command => command());
 			}
-			catch (Exception e) when (e is FormatException || e is ArgumentException || e is IndexOutOfRangeException || e is KeyNotFoundException)
+			catch (Exception e)
 			{
 				Console.Error.WriteLine("skipped \"" + line + "\": " + e.Message);
 				continue;
 			}
-			commands.ForEach(command => command());
 			for (int i = 0; i < frames; i++)
 			{
 				Engine.Frame();
