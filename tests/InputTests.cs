@@ -49,6 +49,21 @@ public class InputTests : GameTest
 	}
 
 	[Fact]
+	public void WithNoPadTheKeyboardDrivesTheIntroThroughTheSurvivor()
+	{
+		Input.SetButton("P1_X", true);
+		Input.SetAxis("P1_Horizontal", 1);
+		Frames(1);
+		Assert.True(Players.p1X);
+		Assert.Equal(1f, Players.p1LeftStickX);
+		Assert.Same(GameObject.Find("CutsceneSurvivor").transform, GameObject.Find("Cameras").GetComponent<CameraPan>().zoomtarget);
+
+		Input.SetButton("P1_Start", true);
+		Frames(1);
+		Assert.True(Cutscene.started);
+	}
+
+	[Fact]
 	public void StartTogglesPauseAndNamesThePlayer()
 	{
 		InputDevice pad = Join();

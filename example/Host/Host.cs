@@ -67,6 +67,11 @@ public static class Host
 		BoxCollider ground = new GameObject("Ground").AddComponent<BoxCollider>();
 		ground.size = new Vector3(1000, 1, 1000);
 		ground.center = new Vector3(0, -0.5f, 0);
+		//The intro's player, bound to player 1's statics; it has no action set and no player manager
+		GameObject survivor = new GameObject("CutsceneSurvivor");
+		survivor.AddComponent<Rigidbody>();
+		survivor.AddComponent<Players>();
+		survivor.transform.position = new Vector3(0, 1, 0);
 		new GameObject("PlayerManager").AddComponent<PlayerManager>();
 		new GameObject("Cutscene").AddComponent<Cutscene>();
 	}
@@ -109,16 +114,17 @@ public static class Host
 		return float.Parse(word, CultureInfo.InvariantCulture);
 	}
 
-	// A line per player, then one for the game
+	// A line per player, the intro's survivor first with the p1 statics that it fills, then one for the game
 	static void Report()
 	{
-		for (int n = 1; n <= 4; n++)
+		for (int i = 0; i <= 4; i++)
 		{
-			GameObject obj = GameObject.Find("Player" + n);
+			GameObject obj = GameObject.Find(i == 0 ? "CutsceneSurvivor" : "Player" + i);
 			if (!obj)
 			{
 				continue;
 			}
+			int n = Math.Max(i, 1);
 			Players player = obj.GetComponent<Players>();
 			IEnumerable<string> held = buttons.Where(b => (bool)Static(typeof(Players), n, b));
 			IEnumerable<string> sticks = new[] { "LeftStickX", "LeftStickY", "RightStickX", "RightStickY" }.Select(s => ((float)Static(typeof(Players), n, s)).ToString("F2", CultureInfo.InvariantCulture));
