@@ -1385,8 +1385,8 @@ public class Players : MonoBehaviour
 
 		if (Actions != null) 
 		{
-			// Pause runs after Restart, so the Start press that completes the five-button restart
-			// also toggles pause before the reload.
+			// Pause runs after Restart, and leaves out the Start press that completes the
+			// five-button restart, so the reloaded title starts unpaused.
 			Pause ();
 		}
 
@@ -2472,7 +2472,7 @@ public class Players : MonoBehaviour
 	//Toggles pause on and off
 	void Pause()
 	{
-		if (Actions.Start.WasPressed) 
+		if (Actions.Start.WasPressed && !(Actions.X.IsPressed && Actions.Square.IsPressed && Actions.Circle.IsPressed && Actions.Triangle.IsPressed)) 
 		{
 			// Every player's Start press toggles the same shared flag. Two presses in one frame
 			// from different players cancel out.

@@ -34,6 +34,7 @@ public class RestartTests : GameTest
 
 		Assert.Equal(0, SceneManager.GetActiveScene().buildIndex);
 		Assert.Equal(1, Time.timeScale);
+		Assert.False(PauseScreen.paused);
 		Assert.Equal(150f, HerdSystem.time);
 		Assert.Equal(3, Home.health);
 		Assert.Equal(3, SaveOptions.music);
