@@ -2,7 +2,7 @@ using InControl;
 using UnityEngine;
 using Xunit;
 
-// Job 4: choosing a role and a skin in the settings box
+// Choosing a role and a skin in the settings box
 public class CharacterSelectTests : GameTest
 {
 	static void Push(InputControl stick, float value)

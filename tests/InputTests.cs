@@ -2,7 +2,7 @@ using InControl;
 using UnityEngine;
 using Xunit;
 
-// Jobs 2, 3 and 5: each player's input, the intro's input, and pause
+// Each player's input, the intro's input, and pause
 public class InputTests : GameTest
 {
 	[Fact]

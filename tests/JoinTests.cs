@@ -2,7 +2,7 @@ using InControl;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 and 10: players join from their pads, are set up, and release their action set when they go
+// Players join from their pads, are set up, and release their action set when they go
 public class JoinTests : GameTest
 {
 	[Fact]

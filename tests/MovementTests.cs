@@ -2,7 +2,7 @@ using InControl;
 using UnityEngine;
 using Xunit;
 
-// Jobs 8 and 9: moving, turning and the gravity assist
+// Moving, turning and the gravity assist
 public class MovementTests : GameTest
 {
 	[Fact]

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// Job 7: on a scene change every player is put at that scene's entrance
+// On a scene change every player is put at that scene's entrance
 public class PlacementTests : GameTest
 {
 	static void Load(int scene)

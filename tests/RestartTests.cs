@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// Job 6: X, Square, Circle, Triangle and Start held on one pad restart the game
+// X, Square, Circle, Triangle and Start held on one pad restart the game
 public class RestartTests : GameTest
 {
 	static void HoldAll(InputDevice pad, InputDevice startPad)
