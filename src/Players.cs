@@ -230,7 +230,6 @@ public class Players : MonoBehaviour
 	public static int currentscene;
 
 	Rigidbody rb;
-	public Players() { }
 	public PlayerActions Actions { get; set; }
 	public bool body;
 
@@ -1422,11 +1421,9 @@ public class Players : MonoBehaviour
 	//Gathers input from all controller types and a keyboard
 	void CutButtons()
 	{
-		CameraPan zm;
 		// Requires a GameObject named "Cameras" with a CameraPan component. Otherwise Find returns
-		// null and the next line throws.
-		GameObject g = GameObject.Find ("Cameras");
-		zm = g.GetComponent<CameraPan>();
+		// null and GetComponent throws.
+		CameraPan zm = GameObject.Find ("Cameras").GetComponent<CameraPan>();
 		CameraPan.zoom = true;
 		zm.zoomtarget = transform;
 
